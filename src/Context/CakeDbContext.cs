@@ -1,0 +1,15 @@
+using CakeMngt.Models;
+using Microsoft.EntityFrameworkCore;
+
+namespace CakeMngt.Context
+{
+    internal class CakeDbContext : DbContext
+    {
+        public DbSet<Cake> Cakes { get; set; }
+        public DbSet<CakeProvider> CakeProviders { get; set; }
+        protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
+        {
+            optionsBuilder.UseSqlServer("Data Source=dbhost.example\\SQLEXPRESS;initial catalog=CakeDb;user id=sa;password=<password>;MultipleActiveResultSets=True");
+        }
+    }
+}

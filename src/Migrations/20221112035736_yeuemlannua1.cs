@@ -1,0 +1,82 @@
+using System;
+using Microsoft.EntityFrameworkCore;
+using Microsoft.EntityFrameworkCore.Infrastructure;  
+using Microsoft.EntityFrameworkCore.Metadata;
+using CakeMngt.Context;
+using Microsoft.EntityFrameworkCore.Migrations;
+
+namespace CakeMngt.Migrations
+{
+    [DbContext(typeof(CakeDbContext))]
+    [Migration("20221112035736_yeuemlannua1")]
+    public partial class yeuemlannua1 : Migration
+    {
+        protected override void Up(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.CreateTable(
+                name: "CakeProviders",
+                columns: table => new
+                {
+                    ProviderCode = table.Column<string>(maxLength: 6, nullable: false),
+                    ProviderName = table.Column<string>(nullable: true)
+                },
+                constraints: table =>
+                {
+                    table.PrimaryKey("PK_CakeProviders", x => x.ProviderCode);
+                });
+        }
+
+        protected override void Down(MigrationBuilder migrationBuilder)
+        {
+            migrationBuilder.DropTable(
+                name: "CakeProviders");
+        }
+
+        protected override void BuildTargetModel(ModelBuilder modelBuilder)
+        {
+#pragma warning disable 612, 618
+            modelBuilder
+                .HasAnnotation("ProductVersion", "3.1.0")
+                .HasAnnotation("Relational:MaxIdentifierLength", 128)
+                .HasAnnotation("SqlServer:ValueGenerationStrategy", SqlServerValueGenerationStrategy.IdentityColumn);
+
+            modelBuilder.Entity("CakeMngt.Models.Cake", b =>
+                {
+                    b.Property<string>("CakeCode")
+                        .HasColumnType("nvarchar(6)")
+                        .HasMaxLength(6);
+
+                    b.Property<string>("CakeName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.Property<long>("CakePrice")
+                        .HasColumnType("bigint");
+
+                    b.Property<long>("CakeWeigh")
+                        .HasColumnType("bigint");
+
+                    b.Property<DateTime>("ExpiredDate")
+                        .HasColumnType("datetime2");
+
+                    b.HasKey("CakeCode");
+
+                    b.ToTable("Cakes");
+                });
+
+            modelBuilder.Entity("CakeMngt.Models.CakeProvider", b =>
+                {
+                    b.Property<string>("ProviderCode")
+                        .HasColumnType("nvarchar(6)")
+                        .HasMaxLength(6);
+
+                    b.Property<string>("ProviderName")
+                        .HasColumnType("nvarchar(max)");
+
+                    b.HasKey("ProviderCode");
+
+                    b.ToTable("CakeProviders");
+                });
+#pragma warning restore 612, 618
+        }
+    }
+}
