@@ -9,7 +9,7 @@ namespace CakeMngt.Context
         public DbSet<CakeProvider> CakeProviders { get; set; }
         protected override void OnConfiguring(DbContextOptionsBuilder optionsBuilder)
         {
-            optionsBuilder.UseSqlServer("Data Source=dbhost.example\\SQLEXPRESS;initial catalog=CakeDb;user id=sa;password=<password>;MultipleActiveResultSets=True");
+            optionsBuilder.UseSqlServer(System.Environment.GetEnvironmentVariable("CAKEDB") ?? "Data Source=dbhost.example\\SQLEXPRESS;initial catalog=CakeDb;user id=sa;password=<password>;MultipleActiveResultSets=True");
         }
     }
 }
